@@ -54,6 +54,10 @@ namespace Q6000
         public frmKineticsEditor()
         {
             InitializeComponent();
+            // The six wavelengths live in one fixed row; Mono keeps no values written in code to
+            // a grid's new-row line.
+            gridWave.AllowUserToAddRows = false;
+            gridWave.Rows.Add();
             this.Text = this.Text + Global.Variables.strTestMode;
             Global.Variables.nameCurrentClass = this.GetType().Name;
             this.Icon = Global.Variables.icon;
@@ -613,6 +617,12 @@ namespace Q6000
         {
             // A negative row index means a header cell, which has no value to work from.
             if (e.RowIndex < 0)
+            {
+                return;
+            }
+            // The Stage and Duration cells are written below; Mono raises this event for every
+            // write, even of an equal value, so they would call this handler without end.
+            if (e.ColumnIndex != 1 && e.ColumnIndex != 2)
             {
                 return;
             }
