@@ -173,7 +173,8 @@ namespace Q6000
             this.gridWave.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.gridWave.Size = new System.Drawing.Size(423, 45);
             this.gridWave.TabIndex = 163;
-            this.gridWave.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridWave_CellValidated);
+            // Raised after the new value is in the cell, which Mono does not do for CellValidated.
+            this.gridWave.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridWave_CellValidated);
             this.gridWave.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.gridWave_CellValidating);
             // 
             // dataGridViewTextBoxColumn1
@@ -230,7 +231,8 @@ namespace Q6000
             this.gridProcedure.Size = new System.Drawing.Size(423, 178);
             this.gridProcedure.TabIndex = 162;
             this.gridProcedure.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridProcedure_CellValueChanged);
-            this.gridProcedure.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridProcedure_CellValidated);
+            // Raised after the new value is in the cell, which Mono does not do for CellValidated.
+            this.gridProcedure.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridProcedure_CellValidated);
             this.gridProcedure.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.gridProcedure_CellValidating);
             this.gridProcedure.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridProcedure_CellClick);
             this.gridProcedure.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridProcedure_CellEnter);

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Global;
 using NUnit.Framework;
@@ -43,19 +42,18 @@ namespace Q6000.Tests
             return H.Get<Button>(editor, button).Enabled;
         }
 
-        /// <summary>Edits one cell as a user does: click, validating, new value, validated.</summary>
+        /// <summary>Edits one cell as a user does: click into it, type, leave the edit.</summary>
         void Edit(DataGridView grid, int row, int column, string value)
         {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
             if (grid == stages)
             {
                 H.Call(editor, "gridProcedure_CellClick", grid, new DataGridViewCellEventArgs(column, row));
             }
-            DataGridViewCellValidatingEventArgs validating = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(
-                typeof(DataGridViewCellValidatingEventArgs), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
-                null, new object[] { column, row, value }, null);
-            H.Call(editor, grid.Name + "_CellValidating", grid, validating);
-            grid.Rows[row].Cells[column].Value = value;
-            H.Call(editor, grid.Name + "_CellValidated", grid, new DataGridViewCellEventArgs(column, row));
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = value;
+            grid.EndEdit();
+            Application.DoEvents();
         }
 
         /// <summary>New procedure "Rate" with stages 10 x 6 and 30 x 2, waves 340 and 500.</summary>
