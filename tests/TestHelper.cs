@@ -24,10 +24,7 @@ namespace Q6000.Tests
 
         public static void StartProgram(params string[] args)
         {
-            foreach (Form form in new List<Form>(OpenForms()))
-            {
-                form.Dispose();
-            }
+            CloseForms();
             Variables.isDemoSystem = false;
             Variables.kspPath = string.Empty;
             Variables.kspPath_Current = string.Empty;
@@ -49,6 +46,11 @@ namespace Q6000.Tests
         public static void StopProgram()
         {
             answerer.Stop();
+            CloseForms();
+        }
+
+        static void CloseForms()
+        {
             foreach (Form form in new List<Form>(OpenForms()))
             {
                 form.Dispose();
