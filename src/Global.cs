@@ -66,6 +66,12 @@ namespace Global
         public float targetAbsorbance_1mm = 0.674f;
         public bool isAutoDetectMode = false;
         public float FixedOpticPath = 0.25f;
+
+        /// <summary>A copy of the record, which a failed save puts back.</summary>
+        public Control_Parameter Copy()
+        {
+            return (Control_Parameter)MemberwiseClone();
+        }
     }
 
     /// <summary>

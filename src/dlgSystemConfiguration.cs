@@ -23,7 +23,7 @@ namespace Q6000
         /// <summary>
         /// Gate read by the closing handler: the form may close only while this is true. Validation
         /// sets it from its checks, and Cancel sets it before asking the user. A No answer to
-        /// Cancel's question sets it back to false.
+        /// Cancel's question, or a failed Save_Configuration, sets it back to false.
         /// </summary>
         bool mbln_isClose = false;
         /// <summary>
@@ -226,8 +226,8 @@ namespace Q6000
         private void OK_Button_Click(object sender, EventArgs e)
         {
             // Validation sets the close gate, and the device is written only when validation
-            // passes. If Save_Configuration fails, the follow-up steps are skipped, but the gate
-            // is still true, so the dialog closes anyway.
+            // passes. If Save_Configuration fails, it clears the gate, the follow-up steps are
+            // skipped and the dialog stays open.
             Variables.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
 
             // Set before validating. If validation fails, the closing handler cancels the close
@@ -633,8 +633,9 @@ namespace Q6000
             // Copies each control into controlParameter and into its fixed slot of memoryUSB, then
             // writes the whole array to the device in one call. It fills slots 0, 1-20, 21-30,
             // 31-40, 41-52, 55-58 and 61-64, and also 67 and 69 when they apply; other slots keep
-            // what they held. Any exception returns false. Fields converted before the failure are
-            // already updated, but the device write, which comes last, does not happen.
+            // what they held. Any exception is shown, puts controlParameter and memoryUSB back as
+            // they were, keeps the dialog open and returns false; the device write, which comes
+            // last, does not happen.
             Variables.nameCurrentMethod = MethodBase.GetCurrentMethod().Name;
 
             string valx = string.Empty;
@@ -642,6 +643,8 @@ namespace Q6000
             int ix;
             int jx;
             int kx;
+            Control_Parameter t_savedParameter = Variables.controlParameter.Copy();
+            double[] t_savedUSB = (double[])Variables.memoryUSB.Clone();
 
             try
             {
@@ -792,8 +795,12 @@ namespace Q6000
                 Variables.noUSBdata = false;
                 
             }
-            catch (Exception)
+            catch (Exception exp)
             {
+                Variables.controlParameter = t_savedParameter;
+                Variables.memoryUSB = t_savedUSB;
+                MessageBox.Show("The configuration data have not been saved.\r\n\n" + exp.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                mbln_isClose = false;
                 return false;
             }
 

@@ -256,11 +256,11 @@ namespace Q6000
         {
             Global.Variables.nameCurrentMethod = System.Reflection.MethodBase.GetCurrentMethod().Name;
 
-            // Sets the shared path to a default file whose folder seeds the dialog; if the dialog
-            // is cancelled, kspPath keeps this default value.
-            Global.Variables.kspPath = "c:\\Spdat\\Procedure\\Classic\\myProcedure.ksp";
+            // The default file's folder seeds the dialog; kspPath changes only when a file is
+            // chosen, so a cancelled dialog leaves the Save target as it was.
+            string t_defaultPath = "c:\\Spdat\\Procedure\\Classic\\myProcedure.ksp";
             SaveFileDialog saveDlg = new SaveFileDialog();
-            saveDlg.InitialDirectory = Path.GetDirectoryName(Global.Variables.kspPath);
+            saveDlg.InitialDirectory = Path.GetDirectoryName(t_defaultPath);
             saveDlg.Title = "Save Kinetics File";
             saveDlg.Filter = "Kinetics Protocol (*.ksp)|*.ksp";
             // Suggests the procedure name as the file name, for example "Rate test" becomes "Rate
@@ -562,10 +562,10 @@ namespace Q6000
                     // A valid number clears any warning mark from the Stage column.
                     gridProcedure.Rows[e.RowIndex].Cells[0].Value = (e.RowIndex + 1).ToString();
                 }
-                catch (FormatException)
+                catch (Exception)
                 {
-                    // Text that is not a number marks the stage, for example "2 ( ! )" for the
-                    // second row, and the cell keeps the text.
+                    // Text that is not a number, or a number beyond the Int32 range, marks the
+                    // stage, for example "2 ( ! )" for the second row, and the cell keeps the text.
                     gridProcedure.Rows[e.RowIndex].Cells[0].Value = (e.RowIndex + 1).ToString() + " ( ! )";
                 }
             }
@@ -795,7 +795,7 @@ namespace Q6000
             // by row.
             if (!(
                 m_kProcedure_Edit.name == txtName.Text.Trim()
-                && m_kProcedure_Edit.description == txtDescription.Text.Trim()
+                && m_kProcedure_Edit.description == txtDescription.Text
                 && m_kProcedure_Edit.timeInterval.ToString() == cboTimeUnits.Text
                 && m_kProcedure_Edit.method.Count == gridProcedure.Rows.Count))
             {
@@ -870,10 +870,13 @@ namespace Q6000
                 return true;
             }
 
-            // Compares the ascending list with the stored wavelength list position by position.
+            // Compares the ascending list with an ascending copy of the stored wavelength list,
+            // which is kept in column order, position by position.
+            List<int> t_stored = new List<int>(m_kProcedure_Edit.wavelength);
+            t_stored.Sort();
             for (int i = 0; i < t_list.Count;i++ )
             {
-                if (t_list[i] != m_kProcedure_Edit.wavelength[i])
+                if (t_list[i] != t_stored[i])
                 {
                     return true;
                 }

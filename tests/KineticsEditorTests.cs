@@ -145,6 +145,16 @@ namespace Q6000.Tests
         }
 
         [Test]
+        public void K3_ANumberTooLargeMarksTheRow()
+        {
+            OpenEditor();
+            FillProcedure();
+            Edit(stages, 0, 1, "99999999999");
+            Assert.AreEqual("1 ( ! )", stages.Rows[0].Cells[0].Value);
+            Assert.IsFalse(Enabled("btnSaveAs"));
+        }
+
+        [Test]
         public void K3_ZeroPutsThePreviousValueBack_AndANewStageIsInvalid()
         {
             OpenEditor();
@@ -230,6 +240,24 @@ namespace Q6000.Tests
 
             H.Type(editor, "txtName", "Rate 2");
             Assert.IsTrue(Enabled("btnSave"));
+            H.Click(editor, "btnSave");
+            OpenEditor();
+            OpenFile(path);
+            Assert.AreEqual("Rate 2", H.Get<TextBox>(editor, "txtName").Text);
+        }
+
+        [Test]
+        public void K7_ACancelledSaveAsKeepsTheOpenedFileAsTarget()
+        {
+            OpenEditor();
+            FillProcedure();
+            string path = SaveAs("rate.ksp");
+
+            OpenEditor();
+            OpenFile(path);
+            H.Click(editor, "btnSaveAs");
+            Assert.AreEqual(path, Variables.kspPath);
+            H.Type(editor, "txtName", "Rate 2");
             H.Click(editor, "btnSave");
             OpenEditor();
             OpenFile(path);

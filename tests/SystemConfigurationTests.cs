@@ -218,6 +218,21 @@ namespace Q6000.Tests
         }
 
         [Test]
+        public void C5_AFailedSaveSaysSoAndKeepsTheDialogAndTheRecord()
+        {
+            H.StartProgram();
+            OpenDialog();
+            H.Type(dialog, "txtPCBVersion", "62");
+            H.Type(dialog, "txtWaveBeingShifted", "abc");
+            H.Click(dialog, "OK_Button");
+            Assert.IsTrue(IsOpen());
+            StringAssert.StartsWith("Error|The configuration data have not been saved.", H.Messages[H.Messages.Count - 1]);
+            Assert.AreEqual(61, Variables.controlParameter.PCBVersion);
+            Assert.AreEqual(0, Variables.memoryUSB[0]);
+            Assert.AreEqual(0, Variables.wrapper.getFeatureControllerIrradianceCalibrationFactor(0).getIrradianceCalibrationFactors()[0]);
+        }
+
+        [Test]
         public void C5_AnEmptyFieldNamesItselfAtOnce()
         {
             H.StartProgram();
