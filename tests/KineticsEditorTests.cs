@@ -85,7 +85,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void K1_OpensEmptyWithSaveOff_OrShowsTheCurrentProcedure()
+        public void OpensEmptyWithSaveOff_OrShowsTheCurrentProcedure()
         {
             OpenEditor();
             Assert.AreEqual("Kinetics Editor" + Variables.strTestMode, editor.Text);
@@ -110,7 +110,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void K2_NewProcedureHasOneEmptyStageAndIsInvalid()
+        public void NewProcedureHasOneEmptyStageAndIsInvalid()
         {
             OpenEditor();
             H.Type(editor, "txtName", "old");
@@ -123,7 +123,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void K3_StagesGiveDurationsAndBlankMarksTheRow()
+        public void StagesGiveDurationsAndBlankMarksTheRow()
         {
             OpenEditor();
             FillProcedure();
@@ -145,7 +145,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void K3_ANumberTooLargeMarksTheRow()
+        public void ANumberTooLargeMarksTheRow()
         {
             OpenEditor();
             FillProcedure();
@@ -155,7 +155,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void K3_ZeroPutsThePreviousValueBack_AndANewStageIsInvalid()
+        public void ZeroPutsThePreviousValueBack_AndANewStageIsInvalid()
         {
             OpenEditor();
             FillProcedure();
@@ -170,7 +170,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void K4_WavelengthOutOfRangeOrRepeatedIsRefused()
+        public void WavelengthOutOfRangeOrRepeatedIsRefused()
         {
             OpenEditor();
             FillProcedure();
@@ -187,7 +187,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void K5_TimeUnitChangesHeadersAndStoredUnit()
+        public void TimeUnitChangesHeadersAndStoredUnit()
         {
             OpenEditor();
             FillProcedure();
@@ -203,7 +203,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void K6_SaveAsWritesTheFileWithKspAdded()
+        public void SaveAsWritesTheFileWithKspAdded()
         {
             OpenEditor();
             FillProcedure();
@@ -226,7 +226,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void K7_SaveRewritesTheOpenedFileOnlyWhenChanged()
+        public void SaveRewritesTheOpenedFileOnlyWhenChanged()
         {
             OpenEditor();
             FillProcedure();
@@ -247,7 +247,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void K7_ACancelledSaveAsKeepsTheOpenedFileAsTarget()
+        public void ACancelledSaveAsKeepsTheOpenedFileAsTarget()
         {
             OpenEditor();
             FillProcedure();
@@ -265,7 +265,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void K7_SaveWithNoPathGoesToSaveAs()
+        public void SaveWithNoPathGoesToSaveAs()
         {
             OpenEditor();
             FillProcedure();
@@ -277,7 +277,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void K8_OpenShowsTheProcedureAsSaved()
+        public void OpenShowsTheProcedureAsSaved()
         {
             OpenEditor();
             FillProcedure();
@@ -300,7 +300,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void K8_OpenOfACutFileShowsWhatWasRead()
+        public void OpenOfACutFileShowsWhatWasRead()
         {
             OpenEditor();
             FillProcedure();
@@ -318,7 +318,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void K9_ExitClosesTheEditor()
+        public void ExitClosesTheEditor()
         {
             OpenEditor();
             H.Click(editor, "btnExit");

@@ -52,7 +52,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void C1_OpensFromTheStoredRecordAndHidesTheMainWindow()
+        public void OpensFromTheStoredRecordAndHidesTheMainWindow()
         {
             H.StartProgram("-engineer");
             OpenDialog();
@@ -69,7 +69,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void C1_WithARecordEraseIsOfferedInEngineerModeOnly()
+        public void WithARecordEraseIsOfferedInEngineerModeOnly()
         {
             OpenWithSavedRecord("-engineer");
             Assert.IsTrue(Control<Button>("btnEraseUSB").Enabled);
@@ -80,7 +80,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void C1_AnUnreadableRecordShowsTheDefaults()
+        public void AnUnreadableRecordShowsTheDefaults()
         {
             H.StartProgram();
             Variables.controlParameter.SystemSerialNumber = "123";
@@ -92,7 +92,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void C2_ModelNamePicksTheNumbersAndTheNumberTheMotorControls()
+        public void ModelNamePicksTheNumbersAndTheNumberTheMotorControls()
         {
             H.StartProgram();
             OpenDialog();
@@ -113,7 +113,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void C2_AStoredNameOutsideTheListShowsTheFirstName()
+        public void AStoredNameOutsideTheListShowsTheFirstName()
         {
             H.StartProgram();
             Variables.controlParameter.SystemModelName = "Nobody";
@@ -123,7 +123,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void C3_NumberBoxesRefuseOtherKeys()
+        public void NumberBoxesRefuseOtherKeys()
         {
             H.StartProgram();
             OpenDialog();
@@ -149,7 +149,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void C4_AChangeAgainstTheRecordEnablesSave()
+        public void AChangeAgainstTheRecordEnablesSave()
         {
             OpenWithSavedRecord();
             Button save = Control<Button>("OK_Button");
@@ -163,7 +163,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void C5_SaveWritesTheRecordToTheDeviceAndAppliesIt()
+        public void SaveWritesTheRecordToTheDeviceAndAppliesIt()
         {
             H.StartProgram();
             Variables.InterceptUSB = 200.0;
@@ -206,7 +206,7 @@ namespace Q6000.Tests
         [TestCase("txtCCE_05mm", "0", "Entry Error|CCE (0.5 mm) can not be 0.")]
         [TestCase("txtTarget_1", "0", "Entry Error|Target (1 mm) can not be 0.")]
         [TestCase("txtTarget_1", ".", "Error|Target (1 mm) -- ")]
-        public void C5_ValidationRefusesTheFieldAndKeepsTheDialogOpen(string field, string text, string message)
+        public void ValidationRefusesTheFieldAndKeepsTheDialogOpen(string field, string text, string message)
         {
             H.StartProgram();
             OpenDialog();
@@ -218,7 +218,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void C5_AFailedSaveSaysSoAndKeepsTheDialogAndTheRecord()
+        public void AFailedSaveSaysSoAndKeepsTheDialogAndTheRecord()
         {
             H.StartProgram();
             OpenDialog();
@@ -233,7 +233,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void C5_AnEmptyFieldNamesItselfAtOnce()
+        public void AnEmptyFieldNamesItselfAtOnce()
         {
             H.StartProgram();
             OpenDialog();
@@ -243,7 +243,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void C6_CancelWithChangesAsksAndNoKeepsTheDialog()
+        public void CancelWithChangesAsksAndNoKeepsTheDialog()
         {
             OpenWithSavedRecord();
             H.Click(dialog, "Cancel_Button");
@@ -265,7 +265,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void C7_EraseZeroesTheDeviceRecordAndPutsTheDefaultBack()
+        public void EraseZeroesTheDeviceRecordAndPutsTheDefaultBack()
         {
             H.StartProgram("-engineer");
             OpenDialog();
@@ -286,7 +286,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void C8_ApplyEngineerDataFillsTheIntegrationTimes()
+        public void ApplyEngineerDataFillsTheIntegrationTimes()
         {
             OpenWithSavedRecord();
             H.Click(dialog, "btnApplyEngineerData");
@@ -296,7 +296,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void C9_DemoSystemStoresItsCountAndNameAndTheOpticPath()
+        public void DemoSystemStoresItsCountAndNameAndTheOpticPath()
         {
             H.StartProgram();
             OpenDialog();
@@ -315,7 +315,7 @@ namespace Q6000.Tests
         }
 
         [Test]
-        public void C9_AMotorModelKeepsTheStoredOpticPath()
+        public void AMotorModelKeepsTheStoredOpticPath()
         {
             H.StartProgram();
             OpenDialog();
