@@ -515,7 +515,7 @@ namespace Q6000
             // already contains one, so "1.2" cannot become "1.2.".
             if (!Microsoft.VisualBasic.Information.IsNumeric(e.KeyChar))
             {
-                if (e.KeyChar.ToString() != "." && e.KeyChar != '.' && e.KeyChar != (char)8)
+                if (e.KeyChar.ToString() != "." && e.KeyChar != '.' && e.KeyChar != '\b')
                 {
                     e.Handled = true;
                 }
@@ -537,7 +537,7 @@ namespace Q6000
             }
             catch (FormatException)
             {
-                temp0 = (float)1.0;
+                temp0 = 1.0f;
             }
             ((TextBox)sender).Text = temp0.ToString();
         }
@@ -574,7 +574,7 @@ namespace Q6000
             // swallowed by the second. A '0' typed at the start of the box is swallowed so the
             // value cannot gain a leading zero: typing 0 into an empty box does nothing, while
             // typing 0 after 5 gives 50.
-            if (!Microsoft.VisualBasic.Information.IsNumeric(e.KeyChar) && e.KeyChar != '.' && e.KeyChar != (char)8)
+            if (!Microsoft.VisualBasic.Information.IsNumeric(e.KeyChar) && e.KeyChar != '.' && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
@@ -677,10 +677,10 @@ namespace Q6000
                 // spaces, so slots 1-7 get 65, 66, 95, 68, 69, 77 and 79, and slots 8-20 get 32.
                 // Text longer than 20 characters is cut to its first 20, which can drop the
                 // suffix.
-                chrx = valx.Trim().PadRight((int)20, ' ').ToCharArray();
+                chrx = valx.Trim().PadRight(20, ' ').ToCharArray();
                 for (ix = 0; ix < 20; ix++)
                 {
-                    Variables.memoryUSB[ix + 1] = Convert.ToDouble(Convert.ToInt32(chrx[(int)(ix)]));
+                    Variables.memoryUSB[ix + 1] = Convert.ToDouble(Convert.ToInt32(chrx[ix]));
                 }
 
 
@@ -688,10 +688,10 @@ namespace Q6000
                 Variables.strModelNumber = Variables.controlParameter.SystemModelNumber;
 
                 // The model number fills slots 21-30 the same way, padded or cut to 10 characters.
-                chrx = Variables.strModelNumber.PadRight((int)10, ' ').ToCharArray();
+                chrx = Variables.strModelNumber.PadRight(10, ' ').ToCharArray();
                 for (jx = 0; jx < 10; jx++)
                 {
-                    Variables.memoryUSB[jx + 21] = Convert.ToDouble(Convert.ToInt32(chrx[(int)(jx)]));
+                    Variables.memoryUSB[jx + 21] = Convert.ToDouble(Convert.ToInt32(chrx[jx]));
                 }
 
 
@@ -699,10 +699,10 @@ namespace Q6000
 
                 // The serial number uses slots 31-40. Validation has already required exactly six
                 // characters, so the last four slots hold spaces (32).
-                chrx = Variables.controlParameter.SystemSerialNumber.PadRight((int)10, ' ').ToCharArray();
+                chrx = Variables.controlParameter.SystemSerialNumber.PadRight(10, ' ').ToCharArray();
                 for (kx = 0; kx < 10; kx++)
                 {
-                    Variables.memoryUSB[kx + 31] = Convert.ToDouble(Convert.ToInt32(chrx[(int)(kx)]));
+                    Variables.memoryUSB[kx + 31] = Convert.ToDouble(Convert.ToInt32(chrx[kx]));
                 }
 
                 Variables.controlParameter.PCBVersion = Convert.ToInt32(txtPCBVersion.Text.Trim());
@@ -1074,7 +1074,7 @@ namespace Q6000
                 
                 // The serial must be exactly six characters with no leading or trailing spaces, so
                 // "12345" and " 12345" both fail.
-                if ((int)6 != txtSerialNumber.Text.Length || (int)6 != txtSerialNumber.Text.Trim().Length)
+                if (6 != txtSerialNumber.Text.Length || 6 != txtSerialNumber.Text.Trim().Length)
                 {
                     msgx = string.Format("Serial Number is not correct.", controlx);
                     MessageBox.Show(msgx, "Entry Error", MessageBoxButtons.OK, MessageBoxIcon.Error);

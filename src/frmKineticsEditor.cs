@@ -77,8 +77,8 @@ namespace Q6000
             // entry.
             Global.Variables.nameCurrentMethod = System.Reflection.MethodBase.GetCurrentMethod().Name;
 
-            gridProcedure.Font = new System.Drawing.Font("Arial", (float)9);
-            gridWave.Font = new System.Drawing.Font("Arial", (float)9);
+            gridProcedure.Font = new System.Drawing.Font("Arial", 9);
+            gridWave.Font = new System.Drawing.Font("Arial", 9);
 
             btnSaveAs.Enabled = false;
             // When a current procedure path is set, the shared global procedure becomes the one
