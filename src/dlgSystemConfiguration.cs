@@ -78,29 +78,26 @@ namespace Q6000
                 // version.
                 if (Variables.firmware == string.Empty)
                 {
-                    mtxFirmwareVersion.Text = Variables.controlParameter.FirmwareVersion.ToString();
+                    mtxFirmwareVersion.Text = Variables.controlParameter.FirmwareVersion;
                 }
                 else
                 {
                     mtxFirmwareVersion.Text = Variables.firmware;
                 }
 
-                cboModelName.Text = Variables.controlParameter.SystemModelName.ToString();
-                cboModelNumber.Text = Variables.controlParameter.SystemModelNumber.ToString();
+                cboModelName.Text = Variables.controlParameter.SystemModelName;
+                cboModelNumber.Text = Variables.controlParameter.SystemModelNumber;
 
                 // Keeps only the last six characters of the stored serial, so a stored "00123456"
                 // becomes "123456". The stored value itself is shortened too, which means
                 // Track_Changes compares against the six-character form. A serial shorter than six
                 // characters gives Substring a negative start, and that exception lands in the
                 // defaults catch.
-                int lenx = Variables.controlParameter.SystemSerialNumber.Length;
-                Variables.controlParameter.SystemSerialNumber = Variables.controlParameter.SystemSerialNumber.Substring(lenx - 6);
-                txtSerialNumber.Text = Variables.controlParameter.SystemSerialNumber.ToString();
+                Variables.controlParameter.SystemSerialNumber = Variables.controlParameter.SystemSerialNumber.Substring(Variables.controlParameter.SystemSerialNumber.Length - 6);
+                txtSerialNumber.Text = Variables.controlParameter.SystemSerialNumber;
 
-                // If Convert.ToDateTime cannot convert a stored date, it throws and Load also
-                // falls back to the defaults.
-                dtpDateCalibrated.Value = Convert.ToDateTime(Variables.controlParameter.DateCalibrated);
-                dtpDateManufactured.Value = Convert.ToDateTime(Variables.controlParameter.DateManufactured);
+                dtpDateCalibrated.Value = Variables.controlParameter.DateCalibrated;
+                dtpDateManufactured.Value = Variables.controlParameter.DateManufactured;
 
                 txtStrobeDelay.Text = Variables.controlParameter.continuousStrobeDelay.ToString();
                 txtWaveBeingShifted.Text = Variables.controlParameter.waveBeingShifted.ToString();
@@ -252,8 +249,7 @@ namespace Q6000
                     // After a successful write, the new strobe delay is pushed to the continuous
                     // strobe feature of spectrometer 0. The intercept is then rebuilt from
                     // Variables.InterceptUSB plus the new shift, so 200.0 + 1.5 gives 201.5.
-                    int strobeDelay = Variables.controlParameter.continuousStrobeDelay;
-                    Variables.wrapper.getFeatureControllerContinuousStrobe(0).setContinuousStrobeDelay(strobeDelay);
+                    Variables.wrapper.getFeatureControllerContinuousStrobe(0).setContinuousStrobeDelay(Variables.controlParameter.continuousStrobeDelay);
 
                     Variables.Intercept = Variables.InterceptUSB + Variables.controlParameter.waveBeingShifted;
 
@@ -316,8 +312,7 @@ namespace Q6000
 
             pnlMessage.Visible = false;
 
-            string myName = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
-            Functions.SystemConfiguration_SetDefault(myName);
+            Functions.SystemConfiguration_SetDefault(Assembly.GetExecutingAssembly().GetName().Name);
 
             Variables.noUSBdata = true;
 
@@ -720,14 +715,14 @@ namespace Q6000
                 // Each date is stored as year, month and day in three slots: 45-47 for manufacture
                 // and 48-50 for calibration. The time of day is not kept.
                 Variables.controlParameter.DateManufactured = dtpDateManufactured.Value;
-                Variables.memoryUSB[45] = Convert.ToDouble(Variables.controlParameter.DateManufactured.Year.ToString());
-                Variables.memoryUSB[46] = Convert.ToDouble(Variables.controlParameter.DateManufactured.Month.ToString());
-                Variables.memoryUSB[47] = Convert.ToDouble(Variables.controlParameter.DateManufactured.Day.ToString());
+                Variables.memoryUSB[45] = Convert.ToDouble(Variables.controlParameter.DateManufactured.Year);
+                Variables.memoryUSB[46] = Convert.ToDouble(Variables.controlParameter.DateManufactured.Month);
+                Variables.memoryUSB[47] = Convert.ToDouble(Variables.controlParameter.DateManufactured.Day);
 
                 Variables.controlParameter.DateCalibrated = dtpDateCalibrated.Value;
-                Variables.memoryUSB[48] = Convert.ToDouble(Variables.controlParameter.DateCalibrated.Year.ToString());
-                Variables.memoryUSB[49] = Convert.ToDouble(Variables.controlParameter.DateCalibrated.Month.ToString());
-                Variables.memoryUSB[50] = Convert.ToDouble(Variables.controlParameter.DateCalibrated.Day.ToString());
+                Variables.memoryUSB[48] = Convert.ToDouble(Variables.controlParameter.DateCalibrated.Year);
+                Variables.memoryUSB[49] = Convert.ToDouble(Variables.controlParameter.DateCalibrated.Month);
+                Variables.memoryUSB[50] = Convert.ToDouble(Variables.controlParameter.DateCalibrated.Day);
 
                 Variables.controlParameter.IntegrationTime360 = Convert.ToInt32(txtIntegrationTime360.Text.Trim());
                 Variables.memoryUSB[51] = Convert.ToDouble(Variables.controlParameter.IntegrationTime360);
@@ -978,8 +973,6 @@ namespace Q6000
 
             try
             {
-                controlx = cboModelNumber.Tag.ToString();
-
                 controlx = txtControlVersion.Tag.ToString();
                 mbln_isClose = Functions.IsPresent(txtControlVersion, controlx);
                 if (!mbln_isClose)
@@ -1019,11 +1012,10 @@ namespace Q6000
                 }
 
                 controlx = mtxFirmwareVersion.Tag.ToString();
-                char chrx = Convert.ToChar(".");
                 // Splitting the "0.0.0" mask text on '.' gives three parts, and an unfilled digit
                 // shows up as a blank part. The selection offsets 0, 2 and 4 are the positions of
                 // the three digits. A first part of "0" is rejected, so "0.4.3" fails.
-                string[] arrx = mtxFirmwareVersion.Text.Split(chrx);
+                string[] arrx = mtxFirmwareVersion.Text.Split('.');
                 if (arrx[0].Trim() == string.Empty)
                 {
                     msgx = "All fields of " + mtxFirmwareVersion.Tag + " are required.";
@@ -1076,7 +1068,7 @@ namespace Q6000
                 // "12345" and " 12345" both fail.
                 if (6 != txtSerialNumber.Text.Length || 6 != txtSerialNumber.Text.Trim().Length)
                 {
-                    msgx = string.Format("Serial Number is not correct.", controlx);
+                    msgx = "Serial Number is not correct.";
                     MessageBox.Show(msgx, "Entry Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     txtSerialNumber.Select();
                     mbln_isClose = false;
