@@ -525,16 +525,16 @@ namespace Q6000
             // When focus leaves the box, the text is re-parsed as a float and written back in the
             // float's default form under the current culture, so "1.500" becomes "1.5". Text that
             // raises FormatException, such as an empty box or a lone ".", becomes "1".
-            float temp0;
+            float number;
             try
             {
-                temp0 = Convert.ToSingle(((TextBox)sender).Text);
+                number = Convert.ToSingle(((TextBox)sender).Text);
             }
             catch (FormatException)
             {
-                temp0 = 1.0f;
+                number = 1.0f;
             }
-            ((TextBox)sender).Text = temp0.ToString();
+            ((TextBox)sender).Text = number.ToString();
         }
         private void Decimal_TextBox_TextChanged(object sender, EventArgs e)
         {
@@ -596,17 +596,17 @@ namespace Q6000
             // After each key release the whole text is re-parsed as an Int32 and written back. An
             // emptied box shows 0, and a value beyond the Int32 range, which makes Convert throw,
             // also becomes 0.
-            int temp0 =0;
+            int number =0;
             try
             {
-                temp0 = Convert.ToInt32(((TextBox)sender).Text);
+                number = Convert.ToInt32(((TextBox)sender).Text);
             }
             catch (Exception)
             {
-                temp0 = 0;
+                number = 0;
             }
 
-            ((TextBox)sender).Text = temp0.ToString();
+            ((TextBox)sender).Text = number.ToString();
         }
         private void TextBox_TextChanged(object sender, EventArgs e)
         {
@@ -1108,8 +1108,8 @@ namespace Q6000
 
                 // Both integration times must lie within the minimum and maximum reported by
                 // spectrometer 0, ends included.
-                int temp1 = Convert.ToInt32(txtIntegrationTime360.Text);
-                if (temp1 < Variables.wrapper.getMinimumIntegrationTime(0) || temp1 > Variables.wrapper.getMaximumIntegrationTime(0))
+                int integrationTime = Convert.ToInt32(txtIntegrationTime360.Text);
+                if (integrationTime < Variables.wrapper.getMinimumIntegrationTime(0) || integrationTime > Variables.wrapper.getMaximumIntegrationTime(0))
                 {
                     msgx = string.Format(txtIntegrationTime360.Tag + " is out of range ({0} - {1}).", Variables.wrapper.getMinimumIntegrationTime(0), Variables.wrapper.getMaximumIntegrationTime(0));
                     MessageBox.Show(msgx, "Entry Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1127,8 +1127,8 @@ namespace Q6000
                     return;
                 }
 
-                temp1 = Convert.ToInt32(txtIntegrationTime850.Text);
-                if (temp1 < Variables.wrapper.getMinimumIntegrationTime(0) || temp1 > Variables.wrapper.getMaximumIntegrationTime(0))
+                integrationTime = Convert.ToInt32(txtIntegrationTime850.Text);
+                if (integrationTime < Variables.wrapper.getMinimumIntegrationTime(0) || integrationTime > Variables.wrapper.getMaximumIntegrationTime(0))
                 {
                     msgx = string.Format(txtIntegrationTime850.Tag + " is out of range ({0} - {1}).", Variables.wrapper.getMinimumIntegrationTime(0), Variables.wrapper.getMaximumIntegrationTime(0));
                     MessageBox.Show(msgx, "Entry Error", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -209,14 +209,14 @@ namespace Q6000
             // and waves 2.
             for (int i = 0; i < 6; i++)
             {
-                string t_tempStr = string.Empty;
+                string t_cellText = string.Empty;
                 if (gridWave.Rows[0].Cells[i].Value != null && gridWave.Rows[0].Cells[i].Value.ToString().Trim() != "")
                 {
-                    t_tempStr = gridWave.Rows[0].Cells[i].Value.ToString();
-                    if (Convert.ToInt32(t_tempStr)>0)
+                    t_cellText = gridWave.Rows[0].Cells[i].Value.ToString();
+                    if (Convert.ToInt32(t_cellText)>0)
                     {
                         t_kProcedure_Temp.waves = t_kProcedure_Temp.waves + 1;
-                        t_kProcedure_Temp.wavelength.Add(Convert.ToInt32(t_tempStr));
+                        t_kProcedure_Temp.wavelength.Add(Convert.ToInt32(t_cellText));
                     }
                 }
             }
@@ -303,14 +303,14 @@ namespace Q6000
                 t_kProcedure_Temp.wavelength = new List<int>();
                 for (int i = 0; i < 6; i++)
                 {
-                    string t_tempStr = string.Empty;
+                    string t_cellText = string.Empty;
                     if (gridWave.Rows[0].Cells[i].Value != null && gridWave.Rows[0].Cells[i].Value.ToString().Trim() != "")
                     {
-                        t_tempStr = gridWave.Rows[0].Cells[i].Value.ToString();
-                        if (Convert.ToInt32(t_tempStr) > 0)
+                        t_cellText = gridWave.Rows[0].Cells[i].Value.ToString();
+                        if (Convert.ToInt32(t_cellText) > 0)
                         {
                             t_kProcedure_Temp.waves = t_kProcedure_Temp.waves + 1;
-                            t_kProcedure_Temp.wavelength.Add(Convert.ToInt32(t_tempStr));
+                            t_kProcedure_Temp.wavelength.Add(Convert.ToInt32(t_cellText));
                         }
                     }
                 }
@@ -520,14 +520,14 @@ namespace Q6000
         private void gridProcedure_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
             // The cell counts as filled when its value is not null, not blank and not "0".
-            bool t_flag = false;
+            bool t_isFilled = false;
             if (gridProcedure.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null && gridProcedure.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString() != "" && gridProcedure.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString() != "0")
             {
-                t_flag = true;
+                t_isFilled = true;
             }
             // Combined with AND, so entering a cell can only clear the flag, never set it;
             // CellValidated later rebuilds it from all rows.
-            m_isValided = t_flag && m_isValided;
+            m_isValided = t_isFilled && m_isValided;
             btnSave.Enabled = m_isModified && m_isValided;
             btnSaveAs.Enabled = m_isValided;
         }
@@ -660,7 +660,7 @@ namespace Q6000
         {
             Global.Variables.nameCurrentMethod = System.Reflection.MethodBase.GetCurrentMethod().Name;
 
-            string t_temp = string.Empty;
+            string t_message = string.Empty;
             int t_value = 0;
             try
             {
@@ -682,13 +682,13 @@ namespace Q6000
                 // value is put back.
                 if (t_value < Global.Variables.myWindow.MinWave || t_value > Global.Variables.myWindow.MaxWave)
                 {
-                    t_temp = "The wave (" + (e.ColumnIndex + 1).ToString() + ") value should be between ";
-                    t_temp = t_temp + Global.Variables.myWindow.MinWave.ToString();
-                    t_temp = t_temp + " and ";
-                    t_temp = t_temp + Global.Variables.myWindow.MaxWave.ToString() + ".";
-                    t_temp = t_temp + "\n\r\r";
-                    t_temp = t_temp + "The previous value will be restored.";
-                    MessageBox.Show(t_temp, "Invaild wave data!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    t_message = "The wave (" + (e.ColumnIndex + 1).ToString() + ") value should be between ";
+                    t_message = t_message + Global.Variables.myWindow.MinWave.ToString();
+                    t_message = t_message + " and ";
+                    t_message = t_message + Global.Variables.myWindow.MaxWave.ToString() + ".";
+                    t_message = t_message + "\n\r\r";
+                    t_message = t_message + "The previous value will be restored.";
+                    MessageBox.Show(t_message, "Invaild wave data!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     gridWave.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = m_cell_Value;
                 }
                 else
@@ -706,10 +706,10 @@ namespace Q6000
                                 {
                                     if (t_value == Convert.ToInt32(gridWave.Rows[e.RowIndex].Cells[i].Value))
                                     {
-                                        t_temp = "The wave (" + (e.ColumnIndex + 1).ToString() + ") value is already exist.";
-                                        t_temp = t_temp + "\n\r\r";
-                                        t_temp = t_temp + "The previous value will be restored.";
-                                        MessageBox.Show(t_temp, "Invaild wave data!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                        t_message = "The wave (" + (e.ColumnIndex + 1).ToString() + ") value is already exist.";
+                                        t_message = t_message + "\n\r\r";
+                                        t_message = t_message + "The previous value will be restored.";
+                                        MessageBox.Show(t_message, "Invaild wave data!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                         gridWave.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = m_cell_Value;
                                         break;
                                     }
@@ -1003,14 +1003,14 @@ namespace Q6000
                 m_kProcedure_Edit.name = binaryReader.ReadString();
                 m_kProcedure_Edit.description = binaryReader.ReadString();
 
-                string t_strTemp = binaryReader.ReadString();
+                string t_unit = binaryReader.ReadString();
                 // Only "Second" or "Minute" set the unit; other text leaves timeInterval as the
                 // new procedure holds it.
-                if (t_strTemp == "Second")
+                if (t_unit == "Second")
                 {
                     m_kProcedure_Edit.timeInterval = Microsoft.VisualBasic.DateInterval.Second;
                 }
-                else if (t_strTemp == "Minute")
+                else if (t_unit == "Minute")
                 {
                     m_kProcedure_Edit.timeInterval = Microsoft.VisualBasic.DateInterval.Minute;
                 }
