@@ -41,7 +41,7 @@ namespace Q6000
             this.Column2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.gridProcedure = new System.Windows.Forms.DataGridView();
             this.Stage = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Intreval = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Interval = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Times = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Duration = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.label8 = new System.Windows.Forms.Label();
@@ -221,7 +221,7 @@ namespace Q6000
             this.gridProcedure.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.gridProcedure.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.Stage,
-            this.Intreval,
+            this.Interval,
             this.Times,
             this.Duration});
             this.gridProcedure.Location = new System.Drawing.Point(12, 171);
@@ -243,11 +243,11 @@ namespace Q6000
             this.Stage.Name = "Stage";
             this.Stage.Width = 60;
             // 
-            // Intreval
+            // Interval
             // 
-            this.Intreval.HeaderText = "Intreval (Seconds)";
-            this.Intreval.Name = "Intreval";
-            this.Intreval.Width = 130;
+            this.Interval.HeaderText = "Intreval (Seconds)";
+            this.Interval.Name = "Interval";
+            this.Interval.Width = 130;
             // 
             // Times
             // 
@@ -379,7 +379,7 @@ namespace Q6000
         private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column2;
         private System.Windows.Forms.DataGridViewTextBoxColumn Stage;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Intreval;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Interval;
         private System.Windows.Forms.DataGridViewTextBoxColumn Times;
         private System.Windows.Forms.DataGridViewTextBoxColumn Duration;
         internal System.Windows.Forms.Button btnStage_Remove;
